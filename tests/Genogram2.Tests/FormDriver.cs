@@ -1,0 +1,165 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Genogram2.Tests
+{
+    /// <summary>
+    /// Creates the real Form1 as Program.Main does, shows it, and drives it through its own
+    /// controls and (private) handlers, as a user's clicks would.
+    /// </summary>
+    sealed class FormDriver : IDisposable
+    {
+        public readonly Form1 Form = new Form1();
+
+        public FormDriver()
+        {
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T C<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true).Single();
+        }
+
+        public T Field<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            try
+            {
+                return typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>Presses a toolbar button by its field name.</summary>
+        public void Tool(string button)
+        {
+            Field<ToolStripButton>(button).PerformClick();
+        }
+
+        /// <summary>Presses a button of a side panel through its handler.</summary>
+        public void Press(string button)
+        {
+            Call(button + "_Click", Form, EventArgs.Empty);
+        }
+
+        public void Text(string control, string text)
+        {
+            C<Control>(control).Text = text;
+        }
+
+        public ArrayList People { get { return Field<ArrayList>("people"); } }
+        public ArrayList Relations { get { return Field<ArrayList>("relations"); } }
+        public ArrayList Emotionals { get { return Field<ArrayList>("emotionalRelations"); } }
+        public string Saved { get { return (string)Call("getSaveString"); } }
+
+        public Person Person(string name)
+        {
+            return People.Cast<Person>().Single(p => p != null && p.getName() == name);
+        }
+
+        /// <summary>Fills the Add New Tool panel and presses "Save Person".</summary>
+        public void AddPerson(string first, string last, string gender, string birth = "",
+            string relatedTo = null, string relType = null, string kind = null, bool index = false,
+            string death = null, params int[] conds)
+        {
+            if (!C<Panel>("pnlNew").Visible)
+                Tool("toolStripButtonNewPerson");
+            Text("txtNewFirstName", first);
+            Text("txtNewLastName", last);
+            Text("cbNewGender", gender);
+            Text("txtNewBirthYear", birth);
+            if (index)
+                C<CheckBox>("cbNewIndex").Checked = true;
+            if (death != null)
+            {
+                C<CheckBox>("cbNewLiving").Checked = false;
+                Text("txtNewDeathYear", death);
+            }
+            foreach (int i in conds)
+                C<CheckedListBox>("clbNewCond").SetItemChecked(i, true);
+            if (relatedTo != null)
+            {
+                Text("cbNewRelatedTo", relatedTo);
+                C<ComboBox>("cbNewRelationType").SelectedItem = relType;
+                string picker = relType == "Sibling" ? "cbNewSibTwin" : relType == "Partner" ? "cbNewPartnerType" : "cbNewChildParent";
+                if (kind != null)
+                    C<ComboBox>(picker).SelectedItem = kind;
+            }
+            Press("btnNewSave");
+        }
+
+        /// <summary>Fills the Add New Pregnancy Tool panel and presses "Save Pregnancy".</summary>
+        public void AddPregnancy(string parent, string gender, string status, string year, string death = "")
+        {
+            if (!C<Panel>("pnlPrg").Visible)
+                Tool("toolStripButtonNewPreg");
+            C<ComboBox>("cbPrgParentA").SelectedItem = parent;
+            C<ComboBox>("cbPrgGender").SelectedItem = gender;
+            C<ComboBox>("cbPrgStatus").SelectedItem = status;
+            Text("txtPrgPrgYear", year);
+            Text("txtPrgDeathYear", death);
+            Press("btnPrgSave");
+        }
+
+        /// <summary>Shows a person in the info panel by a click on their symbol.</summary>
+        public void ClickOn(Person p)
+        {
+            if (!C<Panel>("pnlInfo").Visible)
+                Tool("toolStripButtonInfoANDEdit");
+            Call("pictureBox1_MouseDown", Form, new MouseEventArgs(MouseButtons.Left, 1, p.Symbol.X + 2, p.Symbol.Y + 2, 0));
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog that opens (a MessageBox or Mono's file and colour
+        /// dialogs, which are forms too) by running act on it from a timer.
+        /// </summary>
+        public static void Answer(Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next MessageBox with the given button, returning its text.</summary>
+        public static Func<string> AnswerBox(DialogResult result)
+        {
+            string text = null;
+            Answer(f =>
+            {
+                text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.DialogResult = result;
+            });
+            return () => text;
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+        }
+    }
+}
