@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -47,10 +48,10 @@ namespace Genogram2.Tests
             }
         }
 
-        /// <summary>Presses a toolbar button by its field name.</summary>
-        public void Tool(string button)
+        /// <summary>Presses the toolbar button whose tooltip is given.</summary>
+        public void Tool(string tooltip)
         {
-            Field<ToolStripButton>(button).PerformClick();
+            Field<ToolStrip>("toolStrip1").Items.Cast<ToolStripItem>().Single(b => b.ToolTipText == tooltip).PerformClick();
         }
 
         /// <summary>Presses a button of a side panel through its handler.</summary>
@@ -80,7 +81,7 @@ namespace Genogram2.Tests
             string death = null, params int[] conds)
         {
             if (!C<Panel>("pnlNew").Visible)
-                Tool("toolStripButtonNewPerson");
+                Tool("Add New Tool");
             Text("txtNewFirstName", first);
             Text("txtNewLastName", last);
             Text("cbNewGender", gender);
@@ -109,7 +110,7 @@ namespace Genogram2.Tests
         public void AddPregnancy(string parent, string gender, string status, string year, string death = "")
         {
             if (!C<Panel>("pnlPrg").Visible)
-                Tool("toolStripButtonNewPreg");
+                Tool("Add New Pregnancy Tool");
             C<ComboBox>("cbPrgParentA").SelectedItem = parent;
             C<ComboBox>("cbPrgGender").SelectedItem = gender;
             C<ComboBox>("cbPrgStatus").SelectedItem = status;
@@ -122,20 +123,20 @@ namespace Genogram2.Tests
         public void ClickOn(Person p)
         {
             if (!C<Panel>("pnlInfo").Visible)
-                Tool("toolStripButtonInfoANDEdit");
-            Call("pictureBox1_MouseDown", Form, new MouseEventArgs(MouseButtons.Left, 1, p.Symbol.X + 2, p.Symbol.Y + 2, 0));
+                Tool("Information/Edit Tool");
+            Mouse("Down", p.Symbol.X + 2, p.Symbol.Y + 2);
         }
 
         /// <summary>
         /// Answers the next modal dialog that opens (a MessageBox or Mono's file and colour
         /// dialogs, which are forms too) by running act on it from a timer.
         /// </summary>
-        public static void Answer(Action<Form> act)
+        public static void Answer(Action<Form> act, bool messageBox = false)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && (f.GetType().Name == "MessageBoxForm") == messageBox);
                 if (dialog == null)
                     return;
                 timer.Stop();
@@ -153,8 +154,55 @@ namespace Genogram2.Tests
             {
                 text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.DialogResult = result;
-            });
+            }, true);
             return () => text;
+        }
+
+        /// <summary>Answers the next file dialog with a file name and its Save or Open button.</summary>
+        public static void AnswerFile(string path)
+        {
+            Answer(f =>
+            {
+                Control label = f.Controls.Cast<Control>().Single(c => c.Text == "File name:");
+                f.Controls.OfType<ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = path;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            });
+        }
+
+        /// <summary>Answers the next colour dialog by picking the colour and pressing OK.</summary>
+        public static void AnswerColor(System.Drawing.Color color)
+        {
+            Answer(f =>
+            {
+                var dialog = (ColorDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                dialog.Color = color;
+                f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
+        }
+
+        public Bitmap Canvas { get { return (Bitmap)C<PictureBox>("pictureBox1").Image; } }
+
+        /// <summary>Counts the pixels in r that differ from the background colour.</summary>
+        public int Painted(Rectangle r)
+        {
+            int bg = Field<Color>("backgroundColor").ToArgb(), n = 0;
+            var bits = Canvas.LockBits(r, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            var pixels = new int[r.Height * bits.Stride / 4];
+            System.Runtime.InteropServices.Marshal.Copy(bits.Scan0, pixels, 0, pixels.Length);
+            Canvas.UnlockBits(bits);
+            for (int y = 0; y < r.Height; y++)
+                for (int x = 0; x < r.Width; x++)
+                {
+                    int c = pixels[y * bits.Stride / 4 + x];
+                    if ((c >> 24) != 0 && c != bg)
+                        n++;
+                }
+            return n;
+        }
+
+        public void Mouse(string handler, int x, int y)
+        {
+            Call("pictureBox1_Mouse" + handler, Form, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         public void Dispose()
