@@ -651,10 +651,9 @@ namespace Genogram2
             clearPicture();
         }
         /// <summary>
-        /// This must stay in step with openSaveFile: the same marker words in the same order. Every
-        /// person is written, with no null check, so a null slot in people would throw here; the
-        /// relation lines rely on person names being unique so they resolve back to the right
-        /// person when loaded.
+        /// This must stay in step with openSaveFile: the same marker words in the same order. The
+        /// null slots that removals leave are skipped; the relation lines rely on person names
+        /// being unique so they resolve back to the right person when loaded.
         /// </summary>
         private String getSaveString()
         {
@@ -663,19 +662,28 @@ namespace Genogram2
             for (int i = 0; i < people.Count; i++)
             {
                 Person p = (Person)people[i];
-                saveString += p.toString();
+                if (p != null)
+                {
+                    saveString += p.toString();
+                }
             }
             saveString += "RELATIONS" + Environment.NewLine;
             for (int i = 0; i < relations.Count; i++)
             {
                 Relation r = (Relation)relations[i];
-                saveString += r.saveString();
+                if (r != null)
+                {
+                    saveString += r.saveString();
+                }
             }
             saveString += "EMOTIONALS" + Environment.NewLine;
             for (int i = 0; i < emotionalRelations.Count; i++)
             {
                 Relation r = (Relation)emotionalRelations[i];
-                saveString += r.saveString();
+                if (r != null)
+                {
+                    saveString += r.saveString();
+                }
             }
             return saveString;
         }
