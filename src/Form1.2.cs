@@ -90,7 +90,7 @@ namespace Genogram2
                 case 0:
                     // Kinds 0 and 1 differ by the death-year field in 8 (kind 1, not living). The
                     // record has one extra field when conditions are present, a comma-separated
-                    // list of integers: 9 fields with none and 10 with some for kind 0, 11 and 12
+                    // list of integers: 9 fields with none and 10 with some for kind 0, 10 and 11
                     // for kind 1.
                     if (words.Length == 9)
                     {
@@ -109,7 +109,7 @@ namespace Genogram2
                     
                     break;
                 case 1:
-                    if (words.Length == 11)
+                    if (words.Length == 10)
                     {
                         tempPerson = new Person(words[4], words[5], words[6], Convert.ToInt32(words[7]), false, Convert.ToInt32(words[8]), new ArrayList(), tempSymbol, words[9]);
                     }
@@ -152,7 +152,18 @@ namespace Genogram2
             string[] words = line.Split('%');
             // Fields are type, from-name, to-name, variant and notes. The names are resolved with
             // getPerson, so the people section has to be loaded first.
-            addNewRelation(new Relation(Convert.ToInt32(words[0]), getPerson(words[1]), getPerson(words[2]), Convert.ToInt32(words[3]), words[4]));
+            Relation relation = new Relation(Convert.ToInt32(words[0]), getPerson(words[1]), getPerson(words[2]), Convert.ToInt32(words[3]), words[4]);
+            // As when the relation is added by hand, the child takes the variant, which its stub
+            // is drawn by: for type 2 the child is PersonTo, for type 3 PersonFrom.
+            if (relation.Type == 2)
+            {
+                relation.PersonTo.ChildVar = relation.Var;
+            }
+            else if (relation.Type == 3)
+            {
+                relation.PersonFrom.ChildVar = relation.Var;
+            }
+            addNewRelation(relation);
         }
 
         private void addEmotionalRelationFromString(String line)
