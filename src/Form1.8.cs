@@ -431,6 +431,8 @@ namespace Genogram2
                     selectedPerson = getPerson((string)lbViewAllList.SelectedItem);
                     pnlViewAll.Visible = false;
                     pnlInfo.Visible = true;
+                    // The panel is cleared first, as a click on the canvas does.
+                    clearInfo();
                     if (selectedPerson.getIsPregnancy())
                     {
                         displayPrgInfo(selectedPerson);

@@ -519,10 +519,9 @@ namespace Genogram2
             cbInfoLiving.Checked = true;
             txtInfoDeathYear.Text = "";
             txtAddNotes.Text = "";
-            // CheckedIndices is read while unchecking items. SetItemCheckState changes that
-            // collection, which can end the loop early or throw, so the box may not be fully
-            // cleared.
-            foreach (int i in clbInfoCond.CheckedIndices)
+            // Every item is unticked by index: CheckedIndices changes while items are unticked,
+            // so it is not walked here.
+            for (int i = 0; i < clbInfoCond.Items.Count; i++)
             {
                 clbInfoCond.SetItemCheckState(i, CheckState.Unchecked);
             }
@@ -550,7 +549,7 @@ namespace Genogram2
             txtAddNotes.Text = "";
             cbNewRelatedTo.Text = "";
             cbNewRelationType.Text = "";
-            foreach (int i in clbNewCond.CheckedIndices)
+            for (int i = 0; i < clbNewCond.Items.Count; i++)
             {
                 clbNewCond.SetItemCheckState(i, CheckState.Unchecked);
             }
