@@ -513,13 +513,14 @@ namespace Genogram2
            (object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Page tiling state lives in fields, so it carries from one page callback to the next.
-            // tempX moves across by one page width, and when it reaches the right edge of the
-            // picture it goes back to 0 and tempY moves down one page height. Because the page is
+            // tempX moves across by one page width while the next page still starts left of the
+            // picture's right edge; past it, tempX goes back to 0 and tempY moves down one page
+            // height, as the HasMorePages test below reckons. Because the page is
             // landscape, PaperSize.Height is used for the width and PaperSize.Width for the
             // height.
             if (enterBreak)
             {
-                if (tempX < pictureBox1.Width)
+                if ((tempX + e.PageSettings.PaperSize.Height) < pictureBox1.Width)
                 {
                     tempX += e.PageSettings.PaperSize.Height;
                 }
