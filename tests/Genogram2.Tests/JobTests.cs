@@ -1,4 +1,6 @@
 using System;
+using System.Drawing.Printing;
+using System.Reflection;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -368,6 +370,159 @@ namespace Genogram2.Tests
                 Assert.Equal(40, d.Field<int>("SIZE"));
                 Assert.Equal(Color.Black.ToArgb(), d.Canvas.GetPixel(cid.Symbol.X + 20, cid.Symbol.Y - 15).ToArgb());
                 Assert.NotEqual(Color.Black.ToArgb(), d.Canvas.GetPixel(cid.Symbol.X + 30, cid.Symbol.Y - 15).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void RemovePerson_TakesPersonAndTheirRelationsAway()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Bob", "Smith", "Male", "1950", "Ann Smith", "Partner");
+                d.AddPerson("Cid", "Smith", "Male", "1970", "Ann Smith", "Child");
+                d.Tool("Emotional Relation On/Off");
+                d.Tool("New Emotional Relation");
+                d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = "Bob Smith";
+                d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Ann Smith";
+                d.Press("btnNewEmotionalRelationSave");
+                Person ann = d.Person("Ann Smith"), bob = d.Person("Bob Smith");
+                var symbol = new Rectangle(ann.Symbol.X, ann.Symbol.Y, 50, 50);
+
+                d.ClickOn(ann);
+                FormDriver.AnswerBox(DialogResult.No);
+                d.Press("btnInfoRemovePerson");
+                Assert.Same(ann, d.People[0]);
+
+                FormDriver.AnswerBox(DialogResult.Yes);
+                d.Press("btnInfoRemovePerson");
+                Assert.Null(d.People[0]);
+                Assert.Null(d.Field<System.Collections.ArrayList>("symbols")[0]);
+                Assert.Equal(new object[] { null, null }, d.Relations.Cast<object>());
+                Assert.Null(d.Emotionals[0]);
+                Assert.Empty(bob.Relations);
+                Assert.False(d.Field<bool>("hasIndex"));
+                Assert.DoesNotContain("Ann Smith", d.Saved);
+                Assert.Equal(0, d.Painted(symbol));
+            }
+        }
+
+        [Fact]
+        public void SaveFile_WritesWhatExistsAfterRemovals()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Bob", "Smith", "Male", "1950", "Ann Smith", "Partner");
+                d.AddPerson("Cid", "Smith", "Male", "1970", "Ann Smith", "Child");
+                d.AddPerson("Dan", "Smith", "Male", "1972", "Ann Smith", "Child");
+                d.Tool("Emotional Relation On/Off");
+                foreach (string from in new[] { "Bob Smith", "Cid Smith" })
+                {
+                    d.Tool("New Emotional Relation");
+                    d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = from;
+                    d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Ann Smith";
+                    d.Press("btnNewEmotionalRelationSave");
+                }
+                d.ClickOn(d.Person("Dan Smith"));
+                FormDriver.AnswerBox(DialogResult.Yes);
+                d.Press("btnInfoRemovePerson");
+                d.ClickOn(d.Person("Cid Smith"));
+                d.C<ComboBox>("cbInfoRelations").SelectedItem = "Ann Smith and Cid Smith";
+                d.Press("btnInfoViewRelation");
+                FormDriver.AnswerBox(DialogResult.Yes);
+                d.Press("btnInfoRelationRemove");
+                d.Tool("Edit Emotional Relation");
+                d.C<ComboBox>("cbEditEmotionalRelationPick").SelectedItem = "Cid Smith and Ann Smith";
+                FormDriver.AnswerBox(DialogResult.Yes);
+                d.Press("btnEditEmotionalRelationDelete");
+
+                d.Text("txtDiName", "Smiths");
+                d.Press("btnDiName");
+                string path = TempFile("smiths.txt");
+                FormDriver.AnswerFile(path);
+                d.Tool("Save as File");
+                string[] lines = File.ReadAllLines(path);
+                Assert.Equal(new[] { "Smiths", "PERSONS", "RELATIONS", "EMOTIONALS" }, lines.Where(l => !l.Contains("%")));
+                Assert.Equal(new[] { "Ann", "Bob", "Cid" }, lines.Skip(2).Take(3).Select(l => l.Split('%')[5]));
+                Assert.Equal("4%Ann Smith%Bob Smith%0%No Notes", lines[6]);
+                Assert.Equal("0%Bob Smith%Ann Smith%0%No Notes", lines[8]);
+                Assert.Equal(9, lines.Length);
+
+                d.Tool("Clear Current Diagram");
+                FormDriver.AnswerFile(path);
+                d.Tool("Open Diagram");
+                Assert.Equal(File.ReadAllText(path), d.Saved);
+            }
+        }
+
+        [Fact]
+        public void OpenFile_BringsBackWhatWasSavedAndDrawsItAlike()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Bob", "Smith", "Male", "1948", "Ann Smith", "Partner", "Marital Separation", death: "2000");
+                d.AddPerson("Cid", "Smith", "Male", "1970", "Ann Smith", "Child", "Adopted", conds: new[] { 0, 3 });
+                d.AddPerson("Dot", "Smith", "Female", "1930", "Ann Smith", "Parent", "Biological", death: "1999", conds: new[] { 1, 4 });
+                d.AddPregnancy("Ann Smith", "Male", "Healthy", "1980");
+                d.AddPregnancy("Ann Smith", "Female", "Stillbirth", "1982", "1982");
+                d.AddPregnancy("Ann Smith", "Unknown", "Miscarriage", "", "1984");
+                d.AddPregnancy("Ann Smith", "Unknown", "Abortion", "", "1986");
+                d.Tool("Emotional Relation On/Off");
+                d.Tool("New Emotional Relation");
+                d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = "Bob Smith";
+                d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Cid Smith";
+                d.C<ComboBox>("cbNewEmotionalRelationType").SelectedItem = "Fused";
+                d.Press("btnNewEmotionalRelationSave");
+                string saved = d.Saved;
+                Assert.Contains("%1948%2000%No Notes" + Environment.NewLine, saved);
+                Assert.Contains("%1930%1999%No Notes%4,10" + Environment.NewLine, saved);
+                var canvas = new Rectangle(0, 0, d.Canvas.Width, d.Canvas.Height);
+                int drawn = d.Painted(canvas);
+
+                string path = TempFile("open.txt");
+                FormDriver.AnswerFile(path);
+                d.Tool("Save as File");
+                d.Tool("Clear Current Diagram");
+                Assert.Empty(d.People);
+                FormDriver.AnswerFile(path);
+                d.Tool("Open Diagram");
+
+                Assert.Equal(saved, d.Saved);
+                Assert.Equal(2, d.Person("Cid Smith").ChildVar);
+                Assert.Equal(drawn, d.Painted(canvas));
+            }
+        }
+
+        [Fact]
+        public void Print_TilesCanvasOverAsManyPagesAsItNeeds()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                var handler = (PrintPageEventHandler)Delegate.CreateDelegate(typeof(PrintPageEventHandler), d.Form,
+                    typeof(Form1).GetMethod("myPrintDocument2_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
+                Func<PaperSize, int> pages = paper =>
+                {
+                    var doc = new PrintDocument();
+                    doc.PrintPage += handler;
+                    doc.DefaultPageSettings.Landscape = true;
+                    if (paper != null)
+                        doc.DefaultPageSettings.PaperSize = paper;
+                    var preview = new PreviewPrintController();
+                    doc.PrintController = preview;
+                    doc.Print();
+                    return preview.GetPreviewPageInfo().Length;
+                };
+                PaperSize page = new PrintDocument().DefaultPageSettings.PaperSize;
+                Size canvas = d.C<PictureBox>("pictureBox1").Size;
+                int across = (canvas.Width + page.Height - 1) / page.Height, down = (canvas.Height + page.Width - 1) / page.Width;
+                Assert.True(across * down > 1);
+                Assert.Equal(across * down, pages(null));
+                Assert.Equal(new[] { 0, 0 }, new[] { d.Field<int>("tempX"), d.Field<int>("tempY") });
+                Assert.Equal(across * down, pages(null));
+                Assert.Equal(1, pages(new PaperSize("Large", canvas.Height + 10, canvas.Width + 10)));
             }
         }
     }

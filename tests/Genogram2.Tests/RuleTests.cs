@@ -1,0 +1,82 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Genogram2.Tests
+{
+    /// <summary>The rules that the jobs rest on: conditions and the info panel.</summary>
+    public class RuleTests
+    {
+        [Fact]
+        public void Conditions_SameTicksGiveOddCodesForMaleGendersAndEvenForOthers()
+        {
+            using (var d = new FormDriver())
+            {
+                var list = d.C<CheckedListBox>("clbNewCond");
+                for (int i = 0; i < list.Items.Count; i++)
+                    list.SetItemChecked(i, true);
+                foreach (string gender in d.C<ComboBox>("cbNewGender").Items)
+                {
+                    int odd = gender.EndsWith("Male") && gender != "Female" ? 1 : 0;
+                    var codes = (System.Collections.ArrayList)d.Call("getSaveConditions", gender, list);
+                    Assert.Equal(new[] { 2, 4, 6, 8, 10 }.Select(c => c - odd), codes.Cast<int>());
+                }
+            }
+        }
+
+        [Fact]
+        public void Conditions_NextPersonStartsWithClearList()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Carl", "Smith", "Male", "1950", "Ann Smith", "Sibling", "Not Twins", conds: new[] { 0, 3 });
+                d.AddPerson("Bob", "Smith", "Male", "1952", "Ann Smith", "Sibling", "Not Twins");
+                Assert.Equal(new[] { 1, 7 }, d.Person("Carl Smith").Conditions.Cast<int>());
+                Assert.Empty(d.Person("Bob Smith").Conditions);
+                Assert.Empty(d.C<CheckedListBox>("clbNewCond").CheckedIndices);
+            }
+        }
+
+        [Fact]
+        public void InfoPanel_ClickOnEmptyCanvasClearsTicks()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Carl", "Smith", "Male", "1950", index: true, conds: new[] { 0, 3 });
+                d.ClickOn(d.Person("Carl Smith"));
+                Assert.Equal(2, d.C<CheckedListBox>("clbInfoCond").CheckedIndices.Count);
+                d.Mouse("Down", 5, 5);
+                Assert.Empty(d.C<CheckedListBox>("clbInfoCond").CheckedIndices);
+                Assert.Equal("", d.C<Label>("lblInfoName").Text);
+            }
+        }
+
+        [Fact]
+        public void ViewAllEdit_ShowsOnlyThePickedPerson()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Carl", "Smith", "Male", "1950", "Ann Smith", "Sibling", "Not Twins", conds: new[] { 0, 3 });
+                d.AddPerson("Bob", "Smith", "Male", "1952", "Ann Smith", "Partner");
+                d.AddPregnancy("Carl Smith", "Male", "Healthy", "1980");
+                foreach (string name in new[] { "Carl Smith", "Bob Smith", "Carl Smith MaleHealthy" })
+                {
+                    d.Tool("View All Tool");
+                    d.C<ComboBox>("cbViewAllSelect").SelectedIndex = 0;
+                    d.C<ListBox>("lbViewAllList").SelectedItem = name;
+                    d.Press("btnViewAllEdit");
+                }
+                Assert.Empty(d.C<CheckedListBox>("clbInfoCond").CheckedIndices);
+                Assert.Equal(new[] { "Carl Smith and Carl Smith MaleHealthy" }, d.C<ComboBox>("cbInfoRelations").Items.Cast<string>());
+                d.Tool("View All Tool");
+                d.C<ComboBox>("cbViewAllSelect").SelectedIndex = 0;
+                d.C<ListBox>("lbViewAllList").SelectedItem = "Bob Smith";
+                d.Press("btnViewAllEdit");
+                Assert.Empty(d.C<CheckedListBox>("clbInfoCond").CheckedIndices);
+                Assert.Equal(new[] { "Ann Smith and Bob Smith" }, d.C<ComboBox>("cbInfoRelations").Items.Cast<string>());
+            }
+        }
+    }
+}
