@@ -253,6 +253,7 @@ namespace Genogram2
             this.toolStripButtonSaveAsFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonSaveAsFile.Name = "toolStripButtonSaveAsFile";
             this.toolStripButtonSaveAsFile.Size = new System.Drawing.Size(23, 22);
+            this.toolStripButtonSaveAsFile.Text = "toolStripButtonSaveAsFile";
             this.toolStripButtonSaveAsFile.ToolTipText = "Save as File";
             this.toolStripButtonSaveAsFile.Click += new System.EventHandler(this.toolStripButtonSaveAsFile_Click);
             // 

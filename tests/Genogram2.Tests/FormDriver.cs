@@ -48,10 +48,17 @@ namespace Genogram2.Tests
             }
         }
 
-        /// <summary>Presses the toolbar button whose tooltip is given.</summary>
+        /// <summary>
+        /// Presses the toolbar button whose tooltip is given, as a mouse click does: the strip's
+        /// ItemClicked first, then the button's Click.
+        /// </summary>
         public void Tool(string tooltip)
         {
-            Field<ToolStrip>("toolStrip1").Items.Cast<ToolStripItem>().Single(b => b.ToolTipText == tooltip).PerformClick();
+            var strip = Field<ToolStrip>("toolStrip1");
+            ToolStripItem button = strip.Items.Cast<ToolStripItem>().Single(b => b.ToolTipText == tooltip);
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(strip, new object[] { new ToolStripItemClickedEventArgs(button) });
+            button.PerformClick();
         }
 
         /// <summary>Presses a button of a side panel through its handler.</summary>
