@@ -126,6 +126,17 @@ namespace Genogram2.Tests
             Press("btnPrgSave");
         }
 
+        /// <summary>Fills the New Emotional Relation panel and presses "Save New Relation".</summary>
+        public void AddEmotional(string from, string to, string type = null)
+        {
+            Tool("New Emotional Relation");
+            C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = from;
+            C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = to;
+            if (type != null)
+                C<ComboBox>("cbNewEmotionalRelationType").SelectedItem = type;
+            Press("btnNewEmotionalRelationSave");
+        }
+
         /// <summary>Shows a person in the info panel by a click on their symbol.</summary>
         public void ClickOn(Person p)
         {

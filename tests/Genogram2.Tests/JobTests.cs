@@ -240,11 +240,7 @@ namespace Genogram2.Tests
                 d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
                 d.AddPerson("Bob", "Smith", "Male", "1950", "Ann Smith", "Partner");
                 d.Tool("Emotional Relation On/Off");
-                d.Tool("New Emotional Relation");
-                d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = "Bob Smith";
-                d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Ann Smith";
-                d.C<ComboBox>("cbNewEmotionalRelationType").SelectedItem = "Close";
-                d.Press("btnNewEmotionalRelationSave");
+                d.AddEmotional("Bob Smith", "Ann Smith", "Close");
 
                 var list = d.C<ListBox>("lbViewAllList");
                 string[] panels = { "pnlInfo", "pnlInfoRelation", "pnlEditEmotionalRelation" };
@@ -382,10 +378,7 @@ namespace Genogram2.Tests
                 d.AddPerson("Bob", "Smith", "Male", "1950", "Ann Smith", "Partner");
                 d.AddPerson("Cid", "Smith", "Male", "1970", "Ann Smith", "Child");
                 d.Tool("Emotional Relation On/Off");
-                d.Tool("New Emotional Relation");
-                d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = "Bob Smith";
-                d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Ann Smith";
-                d.Press("btnNewEmotionalRelationSave");
+                d.AddEmotional("Bob Smith", "Ann Smith");
                 Person ann = d.Person("Ann Smith"), bob = d.Person("Bob Smith");
                 var symbol = new Rectangle(ann.Symbol.X, ann.Symbol.Y, 50, 50);
 
@@ -417,13 +410,8 @@ namespace Genogram2.Tests
                 d.AddPerson("Cid", "Smith", "Male", "1970", "Ann Smith", "Child");
                 d.AddPerson("Dan", "Smith", "Male", "1972", "Ann Smith", "Child");
                 d.Tool("Emotional Relation On/Off");
-                foreach (string from in new[] { "Bob Smith", "Cid Smith" })
-                {
-                    d.Tool("New Emotional Relation");
-                    d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = from;
-                    d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Ann Smith";
-                    d.Press("btnNewEmotionalRelationSave");
-                }
+                d.AddEmotional("Bob Smith", "Ann Smith");
+                d.AddEmotional("Cid Smith", "Ann Smith");
                 d.ClickOn(d.Person("Dan Smith"));
                 FormDriver.AnswerBox(DialogResult.Yes);
                 d.Press("btnInfoRemovePerson");
@@ -470,11 +458,7 @@ namespace Genogram2.Tests
                 d.AddPregnancy("Ann Smith", "Unknown", "Miscarriage", "", "1984");
                 d.AddPregnancy("Ann Smith", "Unknown", "Abortion", "", "1986");
                 d.Tool("Emotional Relation On/Off");
-                d.Tool("New Emotional Relation");
-                d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = "Bob Smith";
-                d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Cid Smith";
-                d.C<ComboBox>("cbNewEmotionalRelationType").SelectedItem = "Fused";
-                d.Press("btnNewEmotionalRelationSave");
+                d.AddEmotional("Bob Smith", "Cid Smith", "Fused");
                 string saved = d.Saved;
                 Assert.Contains("%1948%2000%No Notes" + Environment.NewLine, saved);
                 Assert.Contains("%1930%1999%No Notes%4,10" + Environment.NewLine, saved);
