@@ -17,7 +17,7 @@ namespace Genogram2.Tests
                     list.SetItemChecked(i, true);
                 foreach (string gender in d.C<ComboBox>("cbNewGender").Items)
                 {
-                    int odd = gender.EndsWith("Male") && gender != "Female" ? 1 : 0;
+                    int odd = gender.EndsWith("Male") ? 1 : 0;
                     var codes = (System.Collections.ArrayList)d.Call("getSaveConditions", gender, list);
                     Assert.Equal(new[] { 2, 4, 6, 8, 10 }.Select(c => c - odd), codes.Cast<int>());
                 }
