@@ -188,7 +188,7 @@ namespace Genogram2.Tests
         }
 
         /// <summary>Answers the next colour dialog by picking the colour and pressing OK.</summary>
-        public static void AnswerColor(System.Drawing.Color color)
+        public static void AnswerColor(Color color)
         {
             Answer(f =>
             {
@@ -204,10 +204,11 @@ namespace Genogram2.Tests
         public int Painted(Rectangle r)
         {
             int bg = Field<Color>("backgroundColor").ToArgb(), n = 0;
-            var bits = Canvas.LockBits(r, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            Bitmap canvas = Canvas;
+            var bits = canvas.LockBits(r, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             var pixels = new int[r.Height * bits.Stride / 4];
             System.Runtime.InteropServices.Marshal.Copy(bits.Scan0, pixels, 0, pixels.Length);
-            Canvas.UnlockBits(bits);
+            canvas.UnlockBits(bits);
             for (int y = 0; y < r.Height; y++)
                 for (int x = 0; x < r.Width; x++)
                 {
