@@ -260,7 +260,10 @@ namespace Genogram2
             for (int i = 0; i < people.Count; i++)
             {
                 Person per = (Person)people[i];
-                per.Symbol.Y += 200;
+                if (per != null)
+                {
+                    per.Symbol.Y += 200;
+                }
             }
         }
 
@@ -272,7 +275,10 @@ namespace Genogram2
             for (int i = 0; i < people.Count; i++)
             {
                 Person per = (Person)people[i];
-                per.Symbol.X += 200;
+                if (per != null)
+                {
+                    per.Symbol.X += 200;
+                }
             }
         }
 
@@ -284,7 +290,10 @@ namespace Genogram2
             for (int i = 0; i < people.Count; i++)
             {
                 Person per = (Person)people[i];
-                per.Symbol.X += 100;
+                if (per != null)
+                {
+                    per.Symbol.X += 100;
+                }
             }
         }
 

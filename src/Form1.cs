@@ -884,7 +884,10 @@ namespace Genogram2
                 for(int i = 0; i < people.Count; i++)
                 {
                     Person p = (Person)people[i];
-                    reDrawPerson((Person)people[i]);
+                    if (p != null)
+                    {
+                        reDrawPerson(p);
+                    }
                 }
                 drawRelations();
                 drawEmotionalRelations();

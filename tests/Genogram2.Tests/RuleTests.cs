@@ -1,10 +1,11 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Genogram2.Tests
 {
-    /// <summary>The rules that the jobs rest on: conditions and the info panel.</summary>
+    /// <summary>The rules that the jobs rest on: conditions, the info panel and the slots a removal leaves.</summary>
     public class RuleTests
     {
         [Fact]
@@ -76,6 +77,60 @@ namespace Genogram2.Tests
                 d.Press("btnViewAllEdit");
                 Assert.Empty(d.C<CheckedListBox>("clbInfoCond").CheckedIndices);
                 Assert.Equal(new[] { "Ann Smith and Bob Smith" }, d.C<ComboBox>("cbInfoRelations").Items.Cast<string>());
+            }
+        }
+
+        static void Remove(FormDriver d, string name)
+        {
+            d.ClickOn(d.Person(name));
+            FormDriver.AnswerBox(DialogResult.Yes);
+            d.Press("btnInfoRemovePerson");
+        }
+
+        [Fact]
+        public void RemovedSlot_ClearPenMarksRedrawsThoseLeft()
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Bob", "Smith", "Male", "1950", "Ann Smith", "Partner");
+                d.AddPerson("Carl", "Smith", "Male", "1970", "Ann Smith", "Child", "Adopted");
+                Remove(d, "Bob Smith");
+                Person ann = d.Person("Ann Smith"), carl = d.Person("Carl Smith");
+                d.Tool("Pen Tool");
+                d.Mouse("Down", 100, 100);
+                d.Mouse("Move", 200, 100);
+                d.Mouse("Up", 200, 100);
+                d.Tool("Clear Pen Marks");
+                Assert.Equal(0, d.Painted(new Rectangle(100, 95, 100, 10)));
+                Assert.True(d.Painted(new Rectangle(ann.Symbol.X, ann.Symbol.Y, 50, 50)) > 0);
+                Assert.True(d.Painted(new Rectangle(carl.Symbol.X, carl.Symbol.Y, 50, 50)) > 0);
+            }
+        }
+
+        [Theory]
+        [InlineData("Parent", 4, true)]
+        [InlineData("Partner", 7, false)]
+        public void RemovedSlot_CanvasGrowingAtTopOrLeftEdgeMovesThoseLeft(string type, int count, bool chain)
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                d.AddPerson("Cid", "Smith", "Male", "1970", "Ann Smith", "Child");
+                d.AddPerson("Dan", "Smith", "Male", "1972", "Ann Smith", "Child");
+                string relative = "Ann Smith";
+                for (int i = 1; i < count; i++)
+                {
+                    d.AddPerson("R" + i, "Smith", "Male", "1900", relative, type);
+                    relative = chain ? "R" + i + " Smith" : relative;
+                }
+                Remove(d, "Cid Smith");
+                Remove(d, "Dan Smith");
+                var left = d.People.Cast<Person>().Where(p => p != null).ToList();
+                var before = left.Select(p => new Point(p.Symbol.X, p.Symbol.Y)).ToList();
+                d.AddPerson("R" + count, "Smith", "Male", "1900", relative, type);
+                var moved = left.Select((p, i) => new Size(p.Symbol.X - before[i].X, p.Symbol.Y - before[i].Y)).Distinct().Single();
+                Assert.True(chain ? moved.Height > 0 : moved.Width > 0);
             }
         }
     }
