@@ -145,6 +145,14 @@ namespace Genogram2.Tests
             Mouse("Down", p.Symbol.X + 2, p.Symbol.Y + 2);
         }
 
+        /// <summary>Removes a person through the info panel's "Remove Person", answering Yes.</summary>
+        public void RemovePerson(string name)
+        {
+            ClickOn(Person(name));
+            AnswerBox(DialogResult.Yes);
+            Press("btnInfoRemovePerson");
+        }
+
         /// <summary>
         /// Answers the next modal dialog that opens (a MessageBox or Mono's file and colour
         /// dialogs, which are forms too) by running act on it from a timer.

@@ -412,9 +412,7 @@ namespace Genogram2.Tests
                 d.Tool("Emotional Relation On/Off");
                 d.AddEmotional("Bob Smith", "Ann Smith");
                 d.AddEmotional("Cid Smith", "Ann Smith");
-                d.ClickOn(d.Person("Dan Smith"));
-                FormDriver.AnswerBox(DialogResult.Yes);
-                d.Press("btnInfoRemovePerson");
+                d.RemovePerson("Dan Smith");
                 d.ClickOn(d.Person("Cid Smith"));
                 d.C<ComboBox>("cbInfoRelations").SelectedItem = "Ann Smith and Cid Smith";
                 d.Press("btnInfoViewRelation");

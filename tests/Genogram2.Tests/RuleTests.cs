@@ -80,13 +80,6 @@ namespace Genogram2.Tests
             }
         }
 
-        static void Remove(FormDriver d, string name)
-        {
-            d.ClickOn(d.Person(name));
-            FormDriver.AnswerBox(DialogResult.Yes);
-            d.Press("btnInfoRemovePerson");
-        }
-
         [Fact]
         public void RemovedSlot_ClearPenMarksRedrawsThoseLeft()
         {
@@ -95,7 +88,7 @@ namespace Genogram2.Tests
                 d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
                 d.AddPerson("Bob", "Smith", "Male", "1950", "Ann Smith", "Partner");
                 d.AddPerson("Carl", "Smith", "Male", "1970", "Ann Smith", "Child", "Adopted");
-                Remove(d, "Bob Smith");
+                d.RemovePerson("Bob Smith");
                 Person ann = d.Person("Ann Smith"), carl = d.Person("Carl Smith");
                 d.Tool("Pen Tool");
                 d.Mouse("Down", 100, 100);
@@ -124,8 +117,8 @@ namespace Genogram2.Tests
                     d.AddPerson("R" + i, "Smith", "Male", "1900", relative, type);
                     relative = chain ? "R" + i + " Smith" : relative;
                 }
-                Remove(d, "Cid Smith");
-                Remove(d, "Dan Smith");
+                d.RemovePerson("Cid Smith");
+                d.RemovePerson("Dan Smith");
                 var left = d.People.Cast<Person>().Where(p => p != null).ToList();
                 var before = left.Select(p => new Point(p.Symbol.X, p.Symbol.Y)).ToList();
                 d.AddPerson("R" + count, "Smith", "Male", "1900", relative, type);
