@@ -162,10 +162,7 @@ namespace Genogram2
                                 break;
 
                             case 3:
-                                // The horizontal ends at pTo.X + SIZE / 2, but drawRelations draws
-                                // it to pTo.X + SIZE. The right half of the drawn line stays
-                                // visible after erasing.
-                                g.DrawLine(whitePen, pFrom.Symbol.X, pTo.Symbol.Y + SIZE + 25, pTo.Symbol.X + SIZE / 2, pTo.Symbol.Y + SIZE + 25);
+                                g.DrawLine(whitePen, pFrom.Symbol.X, pTo.Symbol.Y + SIZE + 25, pTo.Symbol.X + SIZE, pTo.Symbol.Y + SIZE + 25);
                                 g.DrawLine(whitePen, pFrom.Symbol.X, pTo.Symbol.Y + SIZE + 25, pFrom.Symbol.X, pTo.Symbol.Y + SIZE + 38);
                                 g.DrawLine(whitePen, pTo.Symbol.X + SIZE, pTo.Symbol.Y + SIZE + 25, pTo.Symbol.X + SIZE, pTo.Symbol.Y + SIZE + 12);
                                 break;

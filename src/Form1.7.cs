@@ -658,7 +658,7 @@ namespace Genogram2
                                         int i = (int)(p.Relations[0]);
                                         Relation r = ((Relation)(relations[i]));
                                         r.PersonFrom.removeRelation(i, r.Type);
-                                        r.PersonTo.removeRelation(i, r.Type);
+                                        r.PersonTo.removeRelation(i, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
                                         relations[i] = null;
                                     }
 
@@ -727,7 +727,7 @@ namespace Genogram2
                             // c is the relation's index in relations, which is the value the
                             // people hold in their relation lists.
                             r.PersonFrom.removeRelation(c, r.Type);
-                            r.PersonTo.removeRelation(c, r.Type);
+                            r.PersonTo.removeRelation(c, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
                             relations[c] = null;
 
                             drawAllPeople();

@@ -93,12 +93,12 @@ namespace Genogram2
                             selectedRelation.PersonTo.decSiblingIndex();
                             break;
                         case 2: // Parent
-                            selectedRelation.PersonFrom.decParentIndex();
-                            selectedRelation.PersonTo.decChildIndex();
-                            break;
-                        case 3: // Child
                             selectedRelation.PersonFrom.decChildIndex();
                             selectedRelation.PersonTo.decParentIndex();
+                            break;
+                        case 3: // Child
+                            selectedRelation.PersonFrom.decParentIndex();
+                            selectedRelation.PersonTo.decChildIndex();
                             break;
                         case 4: // Partner
                             selectedRelation.PersonFrom.decPartnerIndex();
@@ -127,19 +127,19 @@ namespace Genogram2
                         case 2: // Parent
                             newVar = checkVar(newType, cbInfoRelationBiology.Text);
 
-                            // Parent means From is the parent and To is the child, so To gets the
-                            // child counter and the ChildVar.
-                            selectedRelation.PersonFrom.incParentIndex();
-                            selectedRelation.PersonTo.incChildIndex();
+                            // Parent means From is the parent and To is the child, so From gets the
+                            // child counter, and To the parent counter and the ChildVar.
+                            selectedRelation.PersonFrom.incChildIndex();
+                            selectedRelation.PersonTo.incParentIndex();
                             selectedRelation.PersonTo.ChildVar = newVar; // To is child of from
                             break;
                         case 3: // Child
                             newVar = checkVar(newType, cbInfoRelationBiology.Text);
 
                             // Child is the reverse of Parent: From is the child, so From gets the
-                            // child counter and the ChildVar.
-                            selectedRelation.PersonFrom.incChildIndex();
-                            selectedRelation.PersonTo.incParentIndex();
+                            // parent counter and the ChildVar, and To the child counter.
+                            selectedRelation.PersonFrom.incParentIndex();
+                            selectedRelation.PersonTo.incChildIndex();
                             selectedRelation.PersonFrom.ChildVar = newVar; // From is child of to
                             break;
                         case 4: // Partner

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Genogram2.Tests
 {
-    /// <summary>The rules that the jobs rest on: conditions, the info panel and the slots a removal leaves.</summary>
+    /// <summary>The rules that the jobs rest on: conditions, the info panel, the slots a removal leaves, and the relation counters.</summary>
     public class RuleTests
     {
         [Fact]
@@ -124,6 +124,64 @@ namespace Genogram2.Tests
                 d.AddPerson("R" + count, "Smith", "Male", "1900", relative, type);
                 var moved = left.Select((p, i) => new Size(p.Symbol.X - before[i].X, p.Symbol.Y - before[i].Y)).Distinct().Single();
                 Assert.True(chain ? moved.Height > 0 : moved.Width > 0);
+            }
+        }
+
+        /// <summary>Counts the pixels of the stub above a person, which is drawn while they have a parent or sibling.</summary>
+        static int StubAbove(FormDriver d, string name)
+        {
+            Person p = d.Person(name);
+            return d.Painted(new Rectangle(p.Symbol.X + 24, p.Symbol.Y - 17, 3, 6));
+        }
+
+        [Theory]
+        [InlineData("Remove Person")]
+        [InlineData("Remove Relation")]
+        [InlineData("Retype to Partner")]
+        [InlineData("Parent of removed person")]
+        public void ParentCounters_StubAboveChildFollowsRemovalAndRetype(string change)
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                if (change == "Parent of removed person")
+                {
+                    d.AddPerson("P1", "Smith", "Male", "1920", "Ann Smith", "Parent");
+                    d.AddPerson("P2", "Smith", "Male", "1890", "P1 Smith", "Parent");
+                    Person p1 = d.Person("P1 Smith");
+                    var rightHalf = new Rectangle(p1.Symbol.X + 26, p1.Symbol.Y + 74, 23, 3);
+                    Assert.True(d.Painted(rightHalf) > 0);
+                    d.RemovePerson("P1 Smith");
+                    Assert.Equal(0, d.Painted(rightHalf));
+                    d.AddPerson("Q1", "Smith", "Male", "1860", "P2 Smith", "Parent");
+                    Assert.True(StubAbove(d, "P2 Smith") > 0);
+                    return;
+                }
+                d.AddPerson("Carl", "Smith", "Male", "1970", "Ann Smith", "Child", "Biological");
+                d.AddPerson("Eve", "Smith", "Female", "1970", "Carl Smith", "Partner", "Marriage");
+                Assert.True(StubAbove(d, "Carl Smith") > 0);
+                if (change == "Remove Person")
+                {
+                    d.RemovePerson("Ann Smith");
+                }
+                else
+                {
+                    d.ClickOn(d.Person("Carl Smith"));
+                    d.C<ComboBox>("cbInfoRelations").SelectedItem = "Ann Smith and Carl Smith";
+                    d.Press("btnInfoViewRelation");
+                    if (change == "Remove Relation")
+                    {
+                        FormDriver.AnswerBox(DialogResult.Yes);
+                        d.Press("btnInfoRelationRemove");
+                    }
+                    else
+                    {
+                        d.C<ComboBox>("cbInfoRelationType").SelectedItem = "Partner";
+                        d.C<ComboBox>("cbInfoRelationPartnerType").SelectedItem = "Marriage";
+                        d.Press("btnInfoRelationSave");
+                    }
+                }
+                Assert.Equal(0, StubAbove(d, "Carl Smith"));
             }
         }
     }
