@@ -646,6 +646,7 @@ namespace Genogram2
             selectedRelation = null;
             selectedEmotionalRelation = null;
             hasIndex = false;
+            cbNewIndex.Enabled = true;
             txtDiName.Text = diagramName = "Untitled";
             Size size = new Size(defaultWidth, defaultHeight);
             pictureBox1.Size = size;

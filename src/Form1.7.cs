@@ -676,6 +676,7 @@ namespace Genogram2
                                     if (p.getIsIndex())
                                     {
                                         hasIndex = false;
+                                        cbNewIndex.Enabled = true;
                                     }
                                     // people and symbols are parallel lists sharing index c, so
                                     // both slots are nulled together to keep them aligned.

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Genogram2.Tests
 {
-    /// <summary>The rules that the jobs rest on: conditions, the info panel, the slots a removal leaves, and the relation counters.</summary>
+    /// <summary>The rules that the jobs rest on: conditions, the info panel, the slots a removal leaves, the relation counters and the index box.</summary>
     public class RuleTests
     {
         [Fact]
@@ -182,6 +182,24 @@ namespace Genogram2.Tests
                     }
                 }
                 Assert.Equal(0, StubAbove(d, "Carl Smith"));
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void IndexBox_FreedWhenIndexPersonGoes(bool remove)
+        {
+            using (var d = new FormDriver())
+            {
+                d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
+                if (remove)
+                    d.RemovePerson("Ann Smith");
+                else
+                    d.Tool("Clear Current Diagram");
+                Assert.True(d.C<CheckBox>("cbNewIndex").Enabled);
+                d.AddPerson("Bea", "Smith", "Female", "1960", index: true);
+                Assert.Contains("0%True%", d.Saved);
             }
         }
     }
