@@ -9,18 +9,17 @@ namespace Genogram2
         private void btnInfoSave_Click(object sender, EventArgs e)
         {
             // A pregnancy only takes new birth and death years, and only when the fields are
-            // filled in; an empty field keeps the old value. For a regular person an empty field
-            // is stored as 0.
+            // filled in; an empty or non-numeric field keeps the old value. For a regular person
+            // such a field is stored as 0.
+            int year;
             if(!selectedPerson.getIsPregnancy())
             {
                 selectedPerson.FirstName = txtInfoFName.Text;
                 selectedPerson.LastName = txtInfoLName.Text;
                 selectedPerson.Gender = cbInfoGender.Text;
-                if (txtInfoBirthYear.Text != "")
+                if (int.TryParse(txtInfoBirthYear.Text, out year))
                 {
-                    // Convert.ToInt32 throws FormatException on text that is not a number; nothing
-                    // here catches it.
-                    selectedPerson.BirthYear = Convert.ToInt32(txtInfoBirthYear.Text);
+                    selectedPerson.BirthYear = year;
                 }
                 else
                 {
@@ -35,9 +34,9 @@ namespace Genogram2
                 // "living" keeps whatever death year was stored before.
                 if (!cbInfoLiving.Checked)
                 {
-                    if (txtInfoDeathYear.Text != "")
+                    if (int.TryParse(txtInfoDeathYear.Text, out year))
                     {
-                        selectedPerson.DeathYear = Convert.ToInt32(txtInfoDeathYear.Text);
+                        selectedPerson.DeathYear = year;
                     }
                     else
                     {
@@ -59,15 +58,15 @@ namespace Genogram2
             }
             else
             {
-                if (txtInfoBirthYear.Text != "")
+                if (int.TryParse(txtInfoBirthYear.Text, out year))
                 {
-                    selectedPerson.BirthYear = Convert.ToInt32(txtInfoBirthYear.Text);
+                    selectedPerson.BirthYear = year;
                 }
                 if (!cbInfoLiving.Checked)
                 {
-                    if (txtInfoDeathYear.Text != "")
+                    if (int.TryParse(txtInfoDeathYear.Text, out year))
                     {
-                        selectedPerson.DeathYear = Convert.ToInt32(txtInfoDeathYear.Text);
+                        selectedPerson.DeathYear = year;
                     }
                 }
             }

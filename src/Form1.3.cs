@@ -11,8 +11,8 @@ namespace Genogram2
         /// Moves a new symbol so it does not overlap another. Hits are tested at the candidate's
         /// centre. A sibling pushes the existing symbol one and a half SIZE to the right, recursing
         /// so that a chain of symbols shifts along. Children shift the candidate to the right and
-        /// parents to the left. Setting i to 0 restarts the scan after any hit, since a move can
-        /// cause a new overlap.
+        /// parents to the left. Setting i to -1 restarts the scan from the first symbol after a
+        /// hit, since a move can cause a new overlap; type 0 moves nothing, so its scan goes on.
         /// </summary>
         private int collisionHandle(int x, int y, String name, int type)
         {
@@ -62,7 +62,10 @@ namespace Genogram2
                                 reDrawPerson(temp.Person);
                             }
                         }
-                        i = 0;
+                        if (type != 0)
+                        {
+                            i = -1;
+                        }
                     }
                 }
             }
@@ -169,7 +172,7 @@ namespace Genogram2
                 int birthYear = 0;
                 if (txtNewBirthYear.Text != "")
                 {
-                    birthYear = Convert.ToInt32(txtNewBirthYear.Text);
+                    int.TryParse(txtNewBirthYear.Text, out birthYear);
                 }
                 Person tempPerson = new Person(cbNewGender.Text, txtNewFirstName.Text, txtNewLastName.Text, birthYear, cbNewLiving.Checked, getSaveConditions(cbNewGender.Text, clbNewCond), tempSymbol, txtAddNotes.Text);
                 hasIndex = cbNewIndex.Checked;
@@ -182,7 +185,7 @@ namespace Genogram2
                         termType = checkVar(type, cbNewSibTwin.Text);
                         addNewRelation(new Relation(type, p1, tempPerson, termType));
                         // A new sibling also becomes a sibling of each of p1's existing siblings,
-                        // with variant 1. Entries in p1.Relations are indexes into relations,
+                        // with variant 0 (not twins). Entries in p1.Relations are indexes into relations,
                         // which is why addNewRelation reuses free slots instead of compacting the
                         // list.
                         ArrayList tempRel = p1.Relations;
@@ -194,7 +197,7 @@ namespace Genogram2
                                 Person p2 = r2.getPersonNot(p1);
                                 if (!r2.hasName(tempPerson.getName()))
                                 {
-                                    addNewRelation(new Relation(r2.Type, tempPerson, p2, 1));
+                                    addNewRelation(new Relation(r2.Type, tempPerson, p2, 0));
                                 }
                             }
                         }
@@ -221,9 +224,10 @@ namespace Genogram2
                 {
                     tempPerson.setIndex(true);
                 }
-                if (!tempPerson.getIsAlive() && txtNewDeathYear.Text != "")
+                int deathYear;
+                if (!tempPerson.getIsAlive() && int.TryParse(txtNewDeathYear.Text, out deathYear))
                 {
-                    tempPerson.DeathYear = Convert.ToInt32(txtNewDeathYear.Text);
+                    tempPerson.DeathYear = deathYear;
                 }
 
                 drawAllPeople();

@@ -421,8 +421,8 @@ namespace Genogram2
             PrintDialog prtDlg = new PrintDialog();
 
             prtDoc.PrintPage += new PrintPageEventHandler(myPrintDocument2_PrintPage);
-            // Landscape is set here and in preview but not in btnPrintPicture_Click, and the page
-            // handler swaps the paper dimensions on the assumption that the page is landscape.
+            // Landscape is set wherever a document is printed, as the page handler swaps the paper
+            // dimensions on the assumption that the page is landscape.
             prtDoc.DefaultPageSettings.Landscape = true;
             prtDlg.Document = prtDoc;
 
@@ -565,6 +565,7 @@ namespace Genogram2
             PrintDialog prtDlg = new PrintDialog();
 
             prtDoc.PrintPage += new PrintPageEventHandler(myPrintDocument2_PrintPage);
+            prtDoc.DefaultPageSettings.Landscape = true;
             prtDlg.Document = prtDoc;
 
             if (prtDlg.ShowDialog() == DialogResult.OK)

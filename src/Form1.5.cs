@@ -190,13 +190,16 @@ namespace Genogram2
                 Bitmap newImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 pictureBox1.Image = newImage;
             }
+            // The new size comes from the current image, not the control. Each call therefore
+            // adds exactly 200 px to whatever width the image had. The box sizes itself to its
+            // image (SizeMode AutoSize), so the new bitmap is made at the new size.
+            pictureBox1.Size = new Size(pictureBox1.Image.Width + 200, pictureBox1.Image.Height);
+            pictureBox1.Image = new Bitmap(pictureBox1.Image.Width + 200, pictureBox1.Image.Height);
+            // The Graphics is taken from the new image, so the fill lands on the enlarged canvas.
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
+            using (SolidBrush brush = new SolidBrush(backgroundColor))
             {
-                // The new size comes from the current image, not the control. Each call therefore
-                // adds exactly 200 px to whatever width the image had.
-                pictureBox1.Size = new Size(pictureBox1.Image.Width + 200, pictureBox1.Image.Height);
-                pictureBox1.Image = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-                g.FillRectangle(new SolidBrush(backgroundColor), new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height));
+                g.FillRectangle(brush, new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height));
                 drawAllPeople();
                 drawRelations();
                 drawEmotionalRelations();
@@ -216,11 +219,12 @@ namespace Genogram2
                 Bitmap newImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 pictureBox1.Image = newImage;
             }
+            pictureBox1.Size = new Size(pictureBox1.Image.Width + 100, pictureBox1.Image.Height);
+            pictureBox1.Image = new Bitmap(pictureBox1.Image.Width + 100, pictureBox1.Image.Height);
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
+            using (SolidBrush brush = new SolidBrush(backgroundColor))
             {
-                pictureBox1.Size = new Size(pictureBox1.Image.Width + 100, pictureBox1.Image.Height);
-                pictureBox1.Image = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-                g.FillRectangle(new SolidBrush(backgroundColor), new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height));
+                g.FillRectangle(brush, new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height));
                 drawAllPeople();
                 drawRelations();
                 drawEmotionalRelations();
@@ -238,11 +242,12 @@ namespace Genogram2
                 Bitmap newImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 pictureBox1.Image = newImage;
             }
+            pictureBox1.Size = new Size(pictureBox1.Image.Width, pictureBox1.Image.Height + 200);
+            pictureBox1.Image = new Bitmap(pictureBox1.Image.Width, pictureBox1.Image.Height + 200);
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
+            using (SolidBrush brush = new SolidBrush(backgroundColor))
             {
-                pictureBox1.Size = new Size(pictureBox1.Image.Width, pictureBox1.Image.Height + 200);
-                pictureBox1.Image = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-                g.FillRectangle(new SolidBrush(backgroundColor), new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height));
+                g.FillRectangle(brush, new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height));
                 drawAllPeople();
                 drawRelations();
                 drawEmotionalRelations();

@@ -533,23 +533,37 @@ namespace Genogram2
                         }
                     }
                 }
+                // With no parent picked there is nothing to tie the pregnancy to.
+                if (!found)
+                {
+                    return;
+                }
                 Rectangle destRect = new Rectangle(x, y, SIZE, SIZE);
                 Symbol symbol = new Symbol(x, y, SIZE);
 
+                // An empty or non-numeric year is taken as 0, as for a new person.
+                int prgYear, deathYear;
+                int.TryParse(txtPrgPrgYear.Text, out prgYear);
+                int.TryParse(txtPrgDeathYear.Text, out deathYear);
                 Person newPerson = null;
                 if (cbPrgStatus.Text.Equals("Healthy"))
                 {
-                    newPerson = new Person(cbPrgGender.Text, Convert.ToInt32(txtPrgPrgYear.Text), cbPrgStatus.Text, txtAddNotes.Text, symbol, p.getName());
+                    newPerson = new Person(cbPrgGender.Text, prgYear, cbPrgStatus.Text, txtAddNotes.Text, symbol, p.getName());
                 }
                 else if (cbPrgStatus.Text.Equals("Stillbirth"))
                 {
-                    newPerson = new Person(cbPrgGender.Text, Convert.ToInt32(txtPrgPrgYear.Text), Convert.ToInt32(txtPrgDeathYear.Text), cbPrgStatus.Text, txtAddNotes.Text, symbol, p.getName());
+                    newPerson = new Person(cbPrgGender.Text, prgYear, deathYear, cbPrgStatus.Text, txtAddNotes.Text, symbol, p.getName());
                 }
                 else if (cbPrgStatus.Text.Equals("Miscarriage") || cbPrgStatus.Text.Equals("Abortion"))
                 {
-                    newPerson = new Person(cbPrgGender.Text, Convert.ToInt32(txtPrgDeathYear.Text), cbPrgStatus.Text, txtAddNotes.Text, symbol, p.getName());
+                    newPerson = new Person(cbPrgGender.Text, deathYear, cbPrgStatus.Text, txtAddNotes.Text, symbol, p.getName());
                 }
-                
+                // With no status picked no pregnancy is made.
+                if (newPerson == null)
+                {
+                    return;
+                }
+
                 // The tie is stored before the person is added, and the symbol is linked back to
                 // the person before both are registered.
                 Relation r = new Relation(2, p, newPerson, 0);
@@ -657,8 +671,8 @@ namespace Genogram2
                                     {
                                         int i = (int)(p.Relations[0]);
                                         Relation r = ((Relation)(relations[i]));
-                                        r.PersonFrom.removeRelation(i, r.Type);
-                                        r.PersonTo.removeRelation(i, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
+                                        r.PersonFrom.removeRelation(i, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
+                                        r.PersonTo.removeRelation(i, r.Type);
                                         relations[i] = null;
                                     }
 
@@ -727,8 +741,8 @@ namespace Genogram2
 
                             // c is the relation's index in relations, which is the value the
                             // people hold in their relation lists.
-                            r.PersonFrom.removeRelation(c, r.Type);
-                            r.PersonTo.removeRelation(c, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
+                            r.PersonFrom.removeRelation(c, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
+                            r.PersonTo.removeRelation(c, r.Type);
                             relations[c] = null;
 
                             drawAllPeople();
@@ -801,6 +815,11 @@ namespace Genogram2
         // new emotionalRelation panel
         private void btnNewEmotionalRelationSave_Click(object sender, EventArgs e)
         {
+            // A new tie needs both people picked; until then nothing changes.
+            if (getPerson(cbNewEmotionalRelationPersonFrom.Text) == null || getPerson(cbNewEmotionalRelationPersonTo.Text) == null)
+            {
+                return;
+            }
             // The old strokes are erased before the new tie is added; the full set is then redrawn
             // so nothing is drawn twice.
             removeRelationsCur();

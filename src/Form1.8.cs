@@ -13,6 +13,11 @@ namespace Genogram2
         /// </summary>
         private void btnInfoRelationSave_Click(object sender, EventArgs eea)
         {
+            // A new relation needs both people picked; until then nothing changes.
+            if (!lblInfoRelationNameLabel.Visible && (getPerson(cbInfoRelationNewPersonFrom.Text) == null || getPerson(cbInfoRelationNewPersonTo.Text) == null))
+            {
+                return;
+            }
             // Clear selected Relation
             removeRelationsCur();
             if (emotionalRelationOnOff)
@@ -51,9 +56,6 @@ namespace Genogram2
                         break;
                     case 2: // Parent
                         newVar = checkVar(newType, cbInfoRelationBiology.Text);
-                        // getPerson returns the last person looked at when no name matches, and
-                        // null when the list is empty. An unmatched or blank combo box can
-                        // therefore land here on the wrong person or on null.
                         newPersonTo.ChildVar = newVar; // To is child of from
                         break;
                     case 3: // Child
@@ -253,9 +255,8 @@ namespace Genogram2
         }
 
         /// <summary>
-        /// Linear search by display name, and the first match wins. If there is no match it returns
-        /// the last entry it looked at rather than null, so callers must pass a name that exists.
-        /// Null is returned only when every entry is null or the list is empty.
+        /// Linear search by display name, and the first match wins. Null is returned when no
+        /// person has that name.
         /// </summary>
         private Person getPerson(string name)
         {
@@ -273,12 +274,11 @@ namespace Genogram2
                 }
             }
 
-            return temp;
+            return hasFound ? temp : null;
         }
 
         /// <summary>
-        /// Works like getPerson: when nothing matches, it returns the last relation in the list
-        /// instead of null.
+        /// When nothing matches, it returns the last relation in the list instead of null.
         /// </summary>
         private Relation getRelation(string name)
         {
@@ -422,6 +422,11 @@ namespace Genogram2
 
         private void btnViewAllEdit_Click(object sender, EventArgs ee)
         {
+            // Nothing is edited until an entry of the list is picked.
+            if (lbViewAllList.SelectedItem == null)
+            {
+                return;
+            }
             // 0 = Person
             // 1 = Relation
             // 2 = Emotional Relation

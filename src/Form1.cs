@@ -789,9 +789,7 @@ namespace Genogram2
             // x, y, width, height
             for (int i = 0; i < cond.Count; i++)
             {
-                // Only codes 1 to 10 have an image. For any other code the image keeps the
-                // previous value, so a person with 11 to 13 after a code of 1 to 10 redraws that
-                // earlier image.
+                // Only codes 1 to 10 have an image; any other code draws nothing.
                 switch ((int)cond[i])
                 {
                     case 1: image = Resources.DAA_V2;
@@ -814,7 +812,7 @@ namespace Genogram2
                         break;
                     case 10: image = Resources.SMPDAAF_V2;
                         break;
-                    default: break;
+                    default: continue;
                 }
                 g.DrawImage(image, destRect);
             }

@@ -133,15 +133,14 @@ namespace Genogram2
             this.notes = notes;
             this.sym = sym;
             this.isPregnancy = true;
-            // isAlive is left false here too, since it defaults to false and only the non-Healthy
-            // branch sets it.
             this.parent = parent;
 
-            // status must not be null or this throws; any status other than "Healthy" is treated
-            // as a death in the given year.
+            // status must not be null or this throws; "Healthy" is a living birth, and any other
+            // status is treated as a death in the given year.
             if (this.status.Equals("Healthy"))
             {
                 this.birthYear = year;
+                this.isAlive = true;
             }
 
             else
@@ -421,18 +420,18 @@ namespace Genogram2
         {
             this.relations.Remove(relation);
 
-            // Here 2 lowers the child index and 3 the parent index, the reverse of addRelation, so
-            // the counters only match when callers use that pairing.
+            // relType picks the counter as in addRelation, so the code a relation was added with
+            // takes it away again.
             switch (relType)
             {
                 case 1:
                     this.decSiblingIndex();
                     break;
                 case 2:
-                    this.decChildIndex();
+                    this.decParentIndex();
                     break;
                 case 3:
-                    this.decParentIndex();
+                    this.decChildIndex();
                     break;
                 case 4:
                     this.decPartnerIndex();
@@ -466,12 +465,12 @@ namespace Genogram2
 
             if (this.isPregnancy)
             {
-                // Stillbirth lines hold a death year; other pregnancy lines (code 3) have none, so
-                // readers must expect one field fewer.
-                if (this.status.Equals("Stillbirth"))
+                // Every pregnancy that ended holds a death year; healthy lines (code 3) have none,
+                // so readers must expect one field fewer.
+                if (!this.status.Equals("Healthy"))
                 {
-                    // Code 2 is a stillbirth: 2%status%X%Y%gender%birth%death%notes%parent;
-                    // miscarriages and abortions also fall through to code 3 here.
+                    // Code 2 is a stillbirth, miscarriage or abortion:
+                    // 2%status%X%Y%gender%birth%death%notes%parent.
                     message = "2%" + this.status + "%" + this.Symbol.X + "%" + this.Symbol.Y + "%" + this.gender
                       + "%" + this.birthYear + "%" + this.deathYear + "%" + this.notes + "%" + this.parent;
                 }

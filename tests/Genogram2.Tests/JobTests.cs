@@ -57,6 +57,16 @@ namespace Genogram2.Tests
                 // the years above the symbol and the line between the two are drawn
                 Assert.True(d.Painted(new Rectangle(bob.Symbol.X - 5, bob.Symbol.Y - 10, 50, 10)) > 0);
                 Assert.True(d.Painted(new Rectangle(ann.Symbol.X + 20, ann.Symbol.Y + 51, 10, 40)) > 0);
+
+                // a year that is not a number is taken as an empty one
+                d.AddPerson("Cid", "Smith", "Male", "19x0", "Ann Smith", "Sibling", death: "20y0");
+                Assert.Equal(new[] { 0, 0 }, new[] { d.Person("Cid Smith").BirthYear, d.Person("Cid Smith").DeathYear });
+                // with no relation type the new person is placed over the one related to, and the
+                // program goes on (a hang here ends the run)
+                using (new System.Threading.Timer(_ => Environment.Exit(1), null, 30000, System.Threading.Timeout.Infinite))
+                    d.AddPerson("Dan", "Smith", "Male", "1980", "Bob Smith", null);
+                Assert.Equal(bob.Symbol.X, d.Person("Dan Smith").Symbol.X);
+                Assert.Equal(2, d.Relations.Count);
             }
         }
 
@@ -72,7 +82,7 @@ namespace Genogram2.Tests
                 d.AddPerson("Sam", "Smith", "Male", "1952", "Ann Smith", "Sibling", "Not Twins");
                 var codes = d.Relations.Cast<Relation>().Select(r => r.getName() + " " + r.Type + "," + r.Var);
                 Assert.Equal(new[] { "Ann Smith and Eve Smith 1,2", "Ann Smith and Joe Smith 3,1", "Ann Smith and Bob Smith 4,4",
-                    "Ann Smith and Sam Smith 1,0", "Sam Smith and Eve Smith 1,1" }, codes);
+                    "Ann Smith and Sam Smith 1,0", "Sam Smith and Eve Smith 1,0" }, codes);
                 Assert.Equal(1, d.Person("Ann Smith").ChildVar);
             }
         }
@@ -87,15 +97,22 @@ namespace Genogram2.Tests
                 d.AddPregnancy("Ann Smith", "Female", "Stillbirth", "1982", "1982");
                 d.AddPregnancy("Ann Smith", "Unknown", "Miscarriage", "", "1984");
                 d.AddPregnancy("Ann Smith", "Unknown", "Abortion", "", "1986");
+                // with no parent or no status picked nothing is added; an empty year is 0
+                d.AddPregnancy(null, "Male", "Healthy", "1990");
+                d.AddPregnancy("Ann Smith", "Male", null, "1990");
+                Assert.Equal(5, d.People.Count);
+                d.AddPregnancy("Ann Smith", "Female", "Healthy", "");
+                Assert.Equal(0, d.Person("Ann Smith FemaleHealthy").BirthYear);
                 Person ann = d.Person("Ann Smith"), healthy = d.Person("Ann Smith MaleHealthy");
+                Assert.True(healthy.getIsAlive());
                 Assert.Equal(ann.Symbol.Y + 5 + 2 * 50, healthy.Symbol.Y);
                 Assert.All(d.Relations.Cast<Relation>(), r => Assert.Equal(new object[] { 2, ann }, new object[] { r.Type, r.PersonFrom }));
-                Assert.Equal(4, ann.getChildNum());
+                Assert.Equal(5, ann.getChildNum());
                 Assert.Contains("2%Ann Smith%Ann Smith MaleHealthy%0%", d.Saved);
                 Assert.Contains("%Male%1980%No Notes%Ann Smith", d.Saved);
                 Assert.Contains("2%Stillbirth%", d.Saved);
                 Assert.Contains("%Female%1982%1982%No Notes%Ann Smith", d.Saved);
-                Assert.Contains("3%Miscarriage%", d.Saved);
+                Assert.Contains("2%Miscarriage%", d.Saved);
                 Assert.False(d.Person("Ann Smith UnknownAbortion").getIsAlive());
                 Assert.Equal(1986, d.Person("Ann Smith UnknownAbortion").DeathYear);
                 Assert.True(d.Painted(new Rectangle(healthy.Symbol.X - 5, healthy.Symbol.Y - 10, 30, 10)) > 0);
@@ -125,6 +142,13 @@ namespace Genogram2.Tests
                 d.Text("txtAddNotes", "moved");
                 d.Press("btnInfoSave");
                 Assert.Contains("1%True%500%400%Female%Anne%Smith%1951%2010%moved", d.Saved);
+
+                // a year that is not a number is stored as 0, with the other fields
+                d.ClickOn(d.Person("Anne Smith"));
+                d.Text("txtInfoFName", "Ann");
+                d.Text("txtInfoBirthYear", "l951");
+                d.Press("btnInfoSave");
+                Assert.Contains("1%True%500%400%Female%Ann%Smith%0%2010%", d.Saved);
             }
         }
 
@@ -161,6 +185,11 @@ namespace Genogram2.Tests
                 d.ClickOn(cid);
                 d.Press("btnInfoAddRelation");
                 d.C<ComboBox>("cbInfoRelationNewPersonFrom").SelectedItem = "Ann Smith";
+                // with no To person picked nothing is added
+                d.C<ComboBox>("cbInfoRelationType").SelectedItem = "Child";
+                d.Press("btnInfoRelationSave");
+                Assert.Null(d.Relations[1]);
+                Assert.Equal(0, ann.ChildVar);
                 Assert.DoesNotContain("Ann Smith", d.C<ComboBox>("cbInfoRelationNewPersonTo").Items.Cast<string>());
                 d.C<ComboBox>("cbInfoRelationNewPersonTo").SelectedItem = "Cid Smith";
                 d.C<ComboBox>("cbInfoRelationType").SelectedItem = "Child";
@@ -192,6 +221,9 @@ namespace Genogram2.Tests
 
                 d.Tool("Emotional Relation On/Off");
                 d.Tool("New Emotional Relation");
+                // with no people picked nothing is added
+                d.Press("btnNewEmotionalRelationSave");
+                Assert.Empty(d.Emotionals);
                 d.C<ComboBox>("cbNewEmotionalRelationPersonFrom").SelectedItem = "Ann Smith";
                 Assert.Equal(new[] { "Bob Smith" }, d.C<ComboBox>("cbNewEmotionalRelationPersonTo").Items.Cast<string>());
                 d.C<ComboBox>("cbNewEmotionalRelationPersonTo").SelectedItem = "Bob Smith";
@@ -250,6 +282,9 @@ namespace Genogram2.Tests
                     d.Tool("View All Tool");
                     d.C<ComboBox>("cbViewAllSelect").SelectedIndex = kind;
                     Assert.Equal(expected[kind], list.Items.Cast<string>());
+                    // with none picked Edit does nothing
+                    d.Press("btnViewAllEdit");
+                    Assert.True(d.C<Panel>("pnlViewAll").Visible);
                     list.SelectedIndex = list.Items.Count - 1;
                     d.Press("btnViewAllEdit");
                     Assert.True(d.C<Panel>(panels[kind]).Visible);
@@ -348,6 +383,13 @@ namespace Genogram2.Tests
                 d.Tool("Background Color");
                 Assert.Equal(Color.Yellow.ToArgb(), d.Canvas.GetPixel(5, 5).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), d.Canvas.GetPixel(stub.X, stub.Y).ToArgb());
+
+                // a canvas grown at its edges is filled with the background too
+                d.AddPerson("P1", "Smith", "Female", "1920", "Ann Smith", "Parent");
+                for (int i = 2; i < 5; i++)
+                    d.AddPerson("P" + i, "Smith", "Female", "1900", "P" + (i - 1) + " Smith", "Parent");
+                Assert.True(d.Canvas.Height > 800);
+                Assert.Equal(Color.Yellow.ToArgb(), d.Canvas.GetPixel(d.Canvas.Width - 5, d.Canvas.Height - 5).ToArgb());
             }
         }
 
@@ -474,6 +516,20 @@ namespace Genogram2.Tests
                 Assert.Equal(saved, d.Saved);
                 Assert.Equal(2, d.Person("Cid Smith").ChildVar);
                 Assert.Equal(drawn, d.Painted(canvas));
+
+                // a miscarriage's death year, changed in the info panel, comes back; a condition
+                // code with no image is read and drawn
+                d.ClickOn(d.Person("Ann Smith UnknownMiscarriage"));
+                d.Text("txtInfoDeathYear", "1985");
+                d.Press("btnInfoSave");
+                path = TempFile("edited.txt");
+                FormDriver.AnswerFile(path);
+                d.Tool("Save as File");
+                File.WriteAllText(path, File.ReadAllText(path).Replace("%1930%1999%No Notes%4,10", "%1930%1999%No Notes%11,4"));
+                FormDriver.AnswerFile(path);
+                d.Tool("Open Diagram");
+                Assert.Equal(1985, d.Person("Ann Smith UnknownMiscarriage").DeathYear);
+                Assert.Equal(new[] { 11, 4 }, d.Person("Dot Smith").Conditions.Cast<int>());
             }
         }
 

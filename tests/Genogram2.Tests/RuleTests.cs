@@ -185,6 +185,18 @@ namespace Genogram2.Tests
             }
         }
 
+        [Fact]
+        public void ParentCounters_RemovingWithTheCodeAddedWithUndoesIt()
+        {
+            for (int code = 1; code <= 4; code++)
+            {
+                var p = new Person("Male", "Carl", "Smith", 1970, true, new System.Collections.ArrayList(), new Symbol(0, 0, 50));
+                p.addRelation(0, code);
+                p.removeRelation(0, code);
+                Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { p.getSiblingNum(), p.getParentNum(), p.getChildNum(), p.getPartnerNum() });
+            }
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
