@@ -129,13 +129,14 @@ namespace Genogram2
                 pictureBox1.Image = xbmp;
             }
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
+            using (SolidBrush brush = new SolidBrush(backgroundColor))
             {
 
                 // The whole control area is flooded with the background first, and people,
                 // relations and emotional relations are then drawn over it in that order, so the
                 // lines end up on top of the symbols.
                 g.FillRectangle(
-                    new SolidBrush(backgroundColor),
+                    brush,
                     new Rectangle(0, 0, pictureBox1.Width, pictureBox1.Height));
             }
             drawAllPeople();

@@ -186,10 +186,7 @@ namespace Genogram2
                                         g.DrawLine(whitePen, pTo.Symbol.X + SIZE / 2 + 18, pTo.Symbol.Y + SIZE + 25, pTo.Symbol.X + SIZE / 2 + 22, pTo.Symbol.Y + SIZE + 15);
                                         break;
                                     case 3:
-                                        // The start Y uses pTo.Symbol.LastY, while the bar is
-                                        // drawn at the current Y. The stroke here is slanted when
-                                        // LastY and Y differ, so it can miss the drawn bar.
-                                        g.DrawLine(whitePen, pFrom.Symbol.X + SIZE / 2, pTo.Symbol.LastY + SIZE + 20, pTo.Symbol.X + SIZE / 2, pTo.Symbol.Y + SIZE + 20);
+                                        g.DrawLine(whitePen, pFrom.Symbol.X + SIZE / 2, pTo.Symbol.Y + SIZE + 20, pTo.Symbol.X + SIZE / 2, pTo.Symbol.Y + SIZE + 20);
                                         g.DrawLine(whitePen, pTo.Symbol.X + SIZE / 2 + 15, pTo.Symbol.Y + SIZE + 25, pTo.Symbol.X + SIZE / 2 + 21, pTo.Symbol.Y + SIZE + 15);
                                         g.DrawLine(whitePen, pTo.Symbol.X + SIZE / 2 + 22, pTo.Symbol.Y + SIZE + 25, pTo.Symbol.X + SIZE / 2 + 28, pTo.Symbol.Y + SIZE + 15);
                                         break;

@@ -223,7 +223,10 @@ namespace Genogram2
             // Clears the area around the symbol before redrawing. It extends 5 px past each side
             // and 20 px above the symbol so that the year labels drawn at y − 10 are also wiped.
             Rectangle blockRect = new Rectangle(person.Symbol.X - 5, person.Symbol.Y - 20, SIZE + 10, SIZE + 20);
-            g.FillRectangle(new SolidBrush(backgroundColor), blockRect);
+            using (SolidBrush brush = new SolidBrush(backgroundColor))
+            {
+                g.FillRectangle(brush, blockRect);
+            }
 
 
             // Pregnancy entries take a separate path: they get an outcome image and
@@ -483,6 +486,8 @@ namespace Genogram2
                 lblNewChildParent.Visible = false;
                 cbNewSibTwin.Visible = false;
                 lblNewSibTwin.Visible = false;
+                cbNewPartnerType.Visible = false;
+                lblNewPartnerType.Visible = false;
             }
             else
             {
@@ -495,6 +500,11 @@ namespace Genogram2
                 {
                     cbNewChildParent.Visible = true;
                     lblNewChildParent.Visible = true;
+                }
+                else if (cbNewRelationType.Text.Equals("Partner"))
+                {
+                    cbNewPartnerType.Visible = true;
+                    lblNewPartnerType.Visible = true;
                 }
             }
         }

@@ -392,6 +392,8 @@ namespace Genogram2
             // Only the alpha changes here; the RGB channels are kept. The pens are built again
             // because a Pen holds its colour from the moment it is created.
             eColor = Color.FromArgb(OPACITY, eColor.R, eColor.G, eColor.B);
+            ePen.Dispose();
+            eDashedPen.Dispose();
             ePen = new Pen(eColor, 2);
             eDashedPen = new Pen(eColor, 2);
             eDashedPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;

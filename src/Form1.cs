@@ -377,8 +377,11 @@ namespace Genogram2
                         using (Graphics g = Graphics.FromImage(pictureBox1.Image))
                         {
                             // A new Pen is made per segment from the current colour, so a colour
-                            // change applies to the very next segment. The pen is not disposed.
-                            g.DrawLine(new Pen(color, 2), lastPoint, e.Location);
+                            // change applies to the very next segment.
+                            using (Pen segmentPen = new Pen(color, 2))
+                            {
+                                g.DrawLine(segmentPen, lastPoint, e.Location);
+                            }
                             // Smoothing is set after the line is drawn, so it has no effect on
                             // this segment, and the Graphics is disposed right after.
                             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -902,10 +905,14 @@ namespace Genogram2
             clearCurrentDiagram();
             
             // A new bitmap is created at the current picture box size, which may differ from the
-            // default 1200 by 800 canvas used at start-up. It is not filled, so it starts
-            // transparent rather than painted in the background colour.
+            // default 1200 by 800 canvas used at start-up. It is filled with the background
+            // colour.
             Bitmap bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             pictureBox1.Image = bitmap;
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(backgroundColor);
+            }
 
             lblSelectedTool.Text = "";
             toolStripButtonClearCurrentDiagram.BackColor = TransparencyKey;
