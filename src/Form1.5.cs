@@ -193,8 +193,9 @@ namespace Genogram2
             // The new size comes from the current image, not the control. Each call therefore
             // adds exactly 200 px to whatever width the image had. The box sizes itself to its
             // image (SizeMode AutoSize), so the new bitmap is made at the new size.
-            pictureBox1.Size = new Size(pictureBox1.Image.Width + 200, pictureBox1.Image.Height);
-            pictureBox1.Image = new Bitmap(pictureBox1.Image.Width + 200, pictureBox1.Image.Height);
+            Size size = new Size(pictureBox1.Image.Width + 200, pictureBox1.Image.Height);
+            pictureBox1.Size = size;
+            pictureBox1.Image = new Bitmap(size.Width, size.Height);
             // The Graphics is taken from the new image, so the fill lands on the enlarged canvas.
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
             using (SolidBrush brush = new SolidBrush(backgroundColor))
@@ -219,8 +220,9 @@ namespace Genogram2
                 Bitmap newImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 pictureBox1.Image = newImage;
             }
-            pictureBox1.Size = new Size(pictureBox1.Image.Width + 100, pictureBox1.Image.Height);
-            pictureBox1.Image = new Bitmap(pictureBox1.Image.Width + 100, pictureBox1.Image.Height);
+            Size size = new Size(pictureBox1.Image.Width + 100, pictureBox1.Image.Height);
+            pictureBox1.Size = size;
+            pictureBox1.Image = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
             using (SolidBrush brush = new SolidBrush(backgroundColor))
             {
@@ -242,8 +244,9 @@ namespace Genogram2
                 Bitmap newImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 pictureBox1.Image = newImage;
             }
-            pictureBox1.Size = new Size(pictureBox1.Image.Width, pictureBox1.Image.Height + 200);
-            pictureBox1.Image = new Bitmap(pictureBox1.Image.Width, pictureBox1.Image.Height + 200);
+            Size size = new Size(pictureBox1.Image.Width, pictureBox1.Image.Height + 200);
+            pictureBox1.Size = size;
+            pictureBox1.Image = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
             using (SolidBrush brush = new SolidBrush(backgroundColor))
             {

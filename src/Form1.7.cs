@@ -825,8 +825,10 @@ namespace Genogram2
         // new emotionalRelation panel
         private void btnNewEmotionalRelationSave_Click(object sender, EventArgs e)
         {
+            Person pF = getPerson(cbNewEmotionalRelationPersonFrom.Text);
+            Person pT = getPerson(cbNewEmotionalRelationPersonTo.Text);
             // A new tie needs both people picked; until then nothing changes.
-            if (getPerson(cbNewEmotionalRelationPersonFrom.Text) == null || getPerson(cbNewEmotionalRelationPersonTo.Text) == null)
+            if (pF == null || pT == null)
             {
                 return;
             }
@@ -834,9 +836,6 @@ namespace Genogram2
             // so nothing is drawn twice.
             removeRelationsCur();
             removeEmotionalRelationsCur();
-
-            Person pF = getPerson(cbNewEmotionalRelationPersonFrom.Text);
-            Person pT = getPerson(cbNewEmotionalRelationPersonTo.Text);
 
             int t = checkEmotionalRelationType(cbNewEmotionalRelationType.Text);
             // A new emotional tie always starts with 0 as its fourth constructor value.
