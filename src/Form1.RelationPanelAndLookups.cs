@@ -11,7 +11,7 @@ namespace Genogram2
         /// edits selectedRelation in place. The diagram is redrawn from the relation lists
         /// afterwards, so the old drawing is cleared first.
         /// </summary>
-        private void btnInfoRelationSave_Click(object sender, EventArgs eea)
+        private void btnInfoRelationSave_Click(object sender, EventArgs e)
         {
             // A new relation needs both people picked; until then nothing changes.
             if (!lblInfoRelationNameLabel.Visible && (getPerson(cbInfoRelationNewPersonFrom.Text) == null || getPerson(cbInfoRelationNewPersonTo.Text) == null))
@@ -182,7 +182,7 @@ namespace Genogram2
         }
 
         // Change view to cbInfoRelations Selected
-        private void btnInfoViewRelation_Click(object sender, EventArgs ee)
+        private void btnInfoViewRelation_Click(object sender, EventArgs e)
         {
             if (cbInfoRelations.SelectedItem != null && cbInfoRelations.Text != "No Relation Selected")
             {
@@ -211,7 +211,7 @@ namespace Genogram2
         }
 
         // Add relation
-        private void btnInfoAddRelation_Click(object sender, EventArgs ee)
+        private void btnInfoAddRelation_Click(object sender, EventArgs e)
         {
             pnlInfo.Visible = false;
             pnlInfoRelation.Visible = true;
@@ -233,7 +233,7 @@ namespace Genogram2
             }
         }
 
-        private void cbInfoRelationNewPersonFrom_SelectedIndexChanged(object sender, EventArgs ee)
+        private void cbInfoRelationNewPersonFrom_SelectedIndexChanged(object sender, EventArgs e)
         {
             cbInfoRelationNewPersonTo.Items.Clear();
 
@@ -323,12 +323,12 @@ namespace Genogram2
             return temp;
         }
 
-        private void btnDiName_Click(object sender, EventArgs ee)
+        private void btnDiName_Click(object sender, EventArgs e)
         {
             diagramName = txtDiName.Text;
         }
 
-        private void tbZoom_ValueChanged(object sender, EventArgs ee)
+        private void tbZoom_ValueChanged(object sender, EventArgs e)
         {
             clearPicture();
 
@@ -364,7 +364,7 @@ namespace Genogram2
             pictureBox1.Invalidate();
         }
 
-        private void trackBarOpacity_ValueChanged(object sender, EventArgs ee)
+        private void trackBarOpacity_ValueChanged(object sender, EventArgs e)
         {
             clearPicture();
 
@@ -404,7 +404,7 @@ namespace Genogram2
             pictureBox1.Invalidate();
         }
 
-        private void pnl_VisibleChanged(object sender, EventArgs ee)
+        private void pnl_VisibleChanged(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
             // Every panel visibility change clears the shared notes box, so the notes text must be
@@ -422,7 +422,7 @@ namespace Genogram2
             }
         }
 
-        private void btnViewAllEdit_Click(object sender, EventArgs ee)
+        private void btnViewAllEdit_Click(object sender, EventArgs e)
         {
             // Nothing is edited until an entry of the list is picked.
             if (lbViewAllList.SelectedItem == null)

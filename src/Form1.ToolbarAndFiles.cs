@@ -421,7 +421,7 @@ namespace Genogram2
             PrintDocument prtDoc = new PrintDocument();
             PrintDialog prtDlg = new PrintDialog();
 
-            prtDoc.PrintPage += new PrintPageEventHandler(myPrintDocument2_PrintPage);
+            prtDoc.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
             // Landscape is set wherever a document is printed, as the page handler swaps the paper
             // dimensions on the assumption that the page is landscape.
             prtDoc.DefaultPageSettings.Landscape = true;
@@ -443,7 +443,7 @@ namespace Genogram2
             // A fixed size for the preview window.
             prntPrevDlg.Size = new Size(600, 500);
 
-            prtDoc.PrintPage += new PrintPageEventHandler(myPrintDocument2_PrintPage);
+            prtDoc.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
             prtDoc.DefaultPageSettings.Landscape = true;
             prntPrevDlg.Document = prtDoc;
             prntPrevDlg.ShowDialog();
@@ -510,7 +510,7 @@ namespace Genogram2
         }
 
         //PRINT EVENT
-        private void myPrintDocument2_PrintPage
+        private void printDocument_PrintPage
            (object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Page tiling state lives in fields, so it carries from one page callback to the next.
@@ -565,7 +565,7 @@ namespace Genogram2
             PrintDocument prtDoc = new PrintDocument();
             PrintDialog prtDlg = new PrintDialog();
 
-            prtDoc.PrintPage += new PrintPageEventHandler(myPrintDocument2_PrintPage);
+            prtDoc.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
             prtDoc.DefaultPageSettings.Landscape = true;
             prtDlg.Document = prtDoc;
 

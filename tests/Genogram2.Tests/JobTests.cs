@@ -540,7 +540,7 @@ namespace Genogram2.Tests
             {
                 d.AddPerson("Ann", "Smith", "Female", "1950", index: true);
                 var handler = (PrintPageEventHandler)Delegate.CreateDelegate(typeof(PrintPageEventHandler), d.Form,
-                    typeof(Form1).GetMethod("myPrintDocument2_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
+                    typeof(Form1).GetMethod("printDocument_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
                 Func<PaperSize, int> pages = paper =>
                 {
                     var doc = new PrintDocument();
