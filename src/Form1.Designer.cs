@@ -4,15 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using System.IO;
-using System.Data.SqlClient;
-using System.Deployment.Application;
 
 namespace Genogram2
 {
     public partial class Form1
     {
-        // Methods
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
