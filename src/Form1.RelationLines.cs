@@ -222,7 +222,7 @@ namespace Genogram2
                 {
                     // Entries that are null are skipped. Non-null entries must be of type
                     // Relation, or the cast throws.
-                    Relation relation = (Relation)(emotionalRelations[rem]);
+                    Relation relation = (Relation)emotionalRelations[rem];
                     if (relation != null)
                     {
                         Person pFrom = relation.PersonFrom;

@@ -22,7 +22,7 @@ namespace Genogram2
                 // box does not resize an existing image.
                 if (pictureBox1.Image == null)
                 {
-                    System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pictureBox1.Width, pictureBox1.Height);
+                    Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                     pictureBox1.Image = bmp;
                 }
                 using (Graphics g = Graphics.FromImage(pictureBox1.Image))
@@ -31,7 +31,7 @@ namespace Genogram2
                     // pointing at the right entry; null entries are skipped here.
                     for (int c = 0; c < emotionalRelations.Count; c++)
                     {
-                        Relation r = (Relation)(emotionalRelations[c]);
+                        Relation r = (Relation)emotionalRelations[c];
                         if (r != null)
                         {
                             Person personFrom = r.PersonFrom;
@@ -292,20 +292,17 @@ namespace Genogram2
             }
 
             // image stays null when the status is none of the four compared strings.
-            Image img = image;
-            g.DrawImage(img, destRect);
+            g.DrawImage(image, destRect);
         }
 
         private void drawDeceased(Rectangle destRect, Graphics g)
         {
-            Image img = Resources.Deceased;
-            g.DrawImage(img, destRect);
+            g.DrawImage(Resources.Deceased, destRect);
         }
 
         private void drawIndex(Rectangle destRect, Graphics g)
         {
-            Image img = Resources.Index;
-            g.DrawImage(img, destRect);
+            g.DrawImage(Resources.Index, destRect);
         }
 
         private void drawAge(Rectangle destRect, Graphics g, Person person)
@@ -316,7 +313,6 @@ namespace Genogram2
 
             float x = person.Symbol.X + 1;
             float y = person.Symbol.Y + 1;
-            Color color = Color.Black;
 
             // One-digit ages move 3 px to the right so that they sit closer to the centre of the
             // symbol than a two-digit age would.
@@ -327,7 +323,7 @@ namespace Genogram2
 
             // Draw string to screen.
             g.DrawString(person.getAge().ToString(), new Font(new FontFamily("Helvetica"), 10, System.Drawing.FontStyle.Bold),
-                         new SolidBrush(color), x + SIZE / 3, y + SIZE / 3);
+                         new SolidBrush(Color.Black), x + SIZE / 3, y + SIZE / 3);
         }
 
         private void drawBirthDate(Rectangle destRect, Graphics g, Person person)
@@ -516,7 +512,7 @@ namespace Genogram2
             // the parent's symbol and then shifted in X to avoid overlapping other symbols.
             if (pictureBox1.Image == null)
             {
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pictureBox1.Width, pictureBox1.Height);
+                Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 pictureBox1.Image = bmp;
             }
             using (Graphics g = Graphics.FromImage(pictureBox1.Image))
@@ -530,7 +526,7 @@ namespace Genogram2
                 // keys here.
                 for (int c = 0; c < people.Count && !found; c++)
                 {
-                    p = (Person)(people[c]);
+                    p = (Person)people[c];
 
                     if (p != null)
                     {
@@ -649,7 +645,7 @@ namespace Genogram2
                     bool found = false;
                     for (int c = 0; c < people.Count && !found; c++)
                     {
-                        Person p = (Person)(people[c]);
+                        Person p = (Person)people[c];
                         if (p != null)
                         {
                             if (p.getName().Equals(selectedPerson.getName()))
@@ -658,7 +654,7 @@ namespace Genogram2
 
                                 if (pictureBox1.Image == null)
                                 {
-                                    System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pictureBox1.Width, pictureBox1.Height);
+                                    Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                                     pictureBox1.Image = bmp;
                                 }
                                 using (Graphics g = Graphics.FromImage(pictureBox1.Image))
@@ -679,8 +675,8 @@ namespace Genogram2
                                     // valid.
                                     while (p.Relations.Count > 0)
                                     {
-                                        int i = (int)(p.Relations[0]);
-                                        Relation r = ((Relation)(relations[i]));
+                                        int i = (int)p.Relations[0];
+                                        Relation r = (Relation)relations[i];
                                         r.PersonFrom.removeRelation(i, r.Type == 2 ? 3 : r.Type == 3 ? 2 : r.Type);
                                         r.PersonTo.removeRelation(i, r.Type);
                                         relations[i] = null;
@@ -690,7 +686,7 @@ namespace Genogram2
                                     // the same index-stability reason.
                                     for (int i = 0; i < emotionalRelations.Count; i++)
                                     {
-                                        Relation r = ((Relation)(emotionalRelations[i]));
+                                        Relation r = (Relation)emotionalRelations[i];
                                         if (r != null && r.hasName(p.getName()))
                                         {
                                             emotionalRelations[i] = null;
@@ -734,7 +730,7 @@ namespace Genogram2
                 bool found = false;
                 for (int c = 0; c < relations.Count && !found; c++)
                 {
-                    Relation r = (Relation)(relations[c]);
+                    Relation r = (Relation)relations[c];
                     if (r != null)
                     {
                         if (r.getName().Equals(lblInfoRelationName.Text))
@@ -780,7 +776,7 @@ namespace Genogram2
                 bool found = false;
                 for (int c = 0; c < emotionalRelations.Count && !found; c++)
                 {
-                    Relation r = (Relation)(emotionalRelations[c]);
+                    Relation r = (Relation)emotionalRelations[c];
                     if (r != null)
                     {
                         if (r.getName().Equals(cbEditEmotionalRelationPick.Text))
@@ -806,7 +802,7 @@ namespace Genogram2
                             // longer lists the deleted one.
                             for (int i = 0; i < emotionalRelations.Count; i++)
                             {
-                                Relation s = (Relation)(emotionalRelations[i]);
+                                Relation s = (Relation)emotionalRelations[i];
                                 if (s != null)
                                 {
                                     cbEditEmotionalRelationPick.Items.Add(s.getName());
@@ -837,14 +833,8 @@ namespace Genogram2
             removeRelationsCur();
             removeEmotionalRelationsCur();
 
-            int t = checkEmotionalRelationType(cbNewEmotionalRelationType.Text);
-            // A new emotional tie always starts with 0 as its fourth constructor value.
-            int s = 0;
-
-            string n = txtAddNotes.Text;
-
-            Relation r = new Relation(t, pF, pT, s, n);
-            addNewEmotionalRelation(r);
+            // A new emotional tie always starts with 0 as its variant.
+            addNewEmotionalRelation(new Relation(checkEmotionalRelationType(cbNewEmotionalRelationType.Text), pF, pT, 0, txtAddNotes.Text));
 
             clearNewEmotionalRelation();
 

@@ -105,10 +105,6 @@ namespace Genogram2
         //BACKGROUND COLOR
         private void toolStripButtonBackgroundColor_Click(object sender, EventArgs e)
         {
-            // These dimensions are read before clearPicture and the dialog, while
-            // pictureBox1.Image is still assumed to exist; they are not used afterwards.
-            int x = pictureBox1.Image.Width;
-            int y = pictureBox1.Image.Height;
             clearPicture();
             ColorDialog colorPicker = new ColorDialog();
             if (colorPicker.ShowDialog() == DialogResult.OK)
@@ -650,8 +646,7 @@ namespace Genogram2
             hasIndex = false;
             cbNewIndex.Enabled = true;
             txtDiName.Text = diagramName = "Untitled";
-            Size size = new Size(defaultWidth, defaultHeight);
-            pictureBox1.Size = size;
+            pictureBox1.Size = new Size(defaultWidth, defaultHeight);
             clearPicture();
         }
         /// <summary>
