@@ -98,7 +98,7 @@ namespace Genogram2
                         }
                         // This is a second erase of the stub below the symbol. It also fires when
                         // the person has partners but no children, so a partner stub kept by the
-                        // check at line 37 can still be cleared here.
+                        // first check above can still be cleared here.
                         if (pFrom.getPartnerNum() < 1 || pFrom.getChildNum() < 1)
                             g.DrawLine(whitePen, pFrom.Symbol.X + SIZE / 2, pFrom.Symbol.Y + SIZE, pFrom.Symbol.X + SIZE / 2, pFrom.Symbol.Y + SIZE + 20);
                         if (pTo.getPartnerNum() < 1 || pTo.getChildNum() < 1)
@@ -438,7 +438,7 @@ namespace Genogram2
                                     break;
                             }
                         }
-                        // This repeats the draw at line 320 with the same condition and
+                        // This repeats the first stub draw above with the same condition and
                         // coordinates, so it paints the same pixels again.
                         if (pFrom.getPartnerNum() > 0)
                             g.DrawLine(pen, pFrom.Symbol.X + SIZE / 2, pFrom.Symbol.Y + SIZE, pFrom.Symbol.X + SIZE / 2, pFrom.Symbol.Y + SIZE + 20);
